@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
@@ -161,6 +163,10 @@ namespace ASP
             using (MailMessage objMail = new MailMessage())
             using (SmtpClient objSmtp = new SmtpClient())
             {
+                // Mono's SmtpClient takes only the network settings from the configuration.
+                SmtpSection objSettings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                objSmtp.DeliveryMethod = objSettings.DeliveryMethod;
+                objSmtp.PickupDirectoryLocation = objSettings.SpecifiedPickupDirectory.PickupDirectoryLocation;
                 objMail.To.Add(strAddress);
                 objMail.Subject = EmailSubject;
                 objMail.Body = swReport.ToString();
