@@ -79,9 +79,10 @@ stop() {
 }
 
 test() {
+  dotnet build tests -c Release -nologo -v q
   start
   trap stop EXIT
-  dotnet test tests -nologo
+  dotnet test tests -c Release --no-build -nologo
 }
 
 "${1:?usage: ./run.sh install|start|test|stop}"

@@ -39,7 +39,9 @@ public class ReportGridTests
         AppDomain.CurrentDomain.SetData("EmptyStatus", lblStatus.Text);
         AppDomain.CurrentDomain.SetData("MailsAfterEmpty", Directory.GetFiles(MailFolder).Length);
         txtEmail.Text = "trader@example.com";
-        objGrid.EmailReportGrid(new StringWriter(), Messages(1));
+        StringWriter swReport = new StringWriter();
+        swReport.Write("<table>report</table>");
+        objGrid.EmailReportGrid(swReport, Messages(1));
         AppDomain.CurrentDomain.SetData("SentStatus", lblStatus.Text);
     }
 
@@ -58,6 +60,7 @@ public class ReportGridTests
         Assert.Contains("To: trader@example.com", strMail);
         Assert.Contains("Subject: Broker Messages", strMail);
         Assert.Contains("text/html", strMail);
+        Assert.Contains("<table>report</table>", strMail);
         AppDomain.Unload(objDomain);
     }
 
