@@ -45,7 +45,9 @@ public class Site
         HttpRequestMessage objRequest = new HttpRequestMessage(HttpMethod.Get, PagePath);
         objRequest.Headers.Add("Accept-Language", strLanguage);
         objRequest.Headers.Add("User-Agent", strUserAgent);
-        return strLastPage = Read(objClient.SendAsync(objRequest).Result);
+        HttpResponseMessage objResponse = objClient.SendAsync(objRequest).Result;
+        objResponse.EnsureSuccessStatusCode();
+        return strLastPage = objResponse.Content.ReadAsStringAsync().Result;
     }
 
     // Posts the last page's form back, as a click on the named button does.
@@ -55,20 +57,6 @@ public class Site
         foreach (Match objHidden in Regex.Matches(strLastPage, "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
             objForm[objHidden.Groups[1].Value] = objHidden.Groups[2].Value;
         for (int i = 0; i < strFields.Length; i += 2) objForm[strFields[i]] = strFields[i + 1];
-        HttpResponseMessage objResponse = objClient.PostAsync(PagePath, new FormUrlEncodedContent(objForm)).Result;
-        if (objResponse.StatusCode == HttpStatusCode.OK && objResponse.Content.Headers.ContentType.MediaType == "text/html")
-            strLastPage = objResponse.Content.ReadAsStringAsync().Result;
-        return objResponse;
-    }
-
-    private static string Read(HttpResponseMessage objResponse)
-    {
-        objResponse.EnsureSuccessStatusCode();
-        return objResponse.Content.ReadAsStringAsync().Result;
-    }
-
-    public string LastPage
-    {
-        get { return strLastPage; }
+        return objClient.PostAsync(PagePath, new FormUrlEncodedContent(objForm)).Result;
     }
 }
