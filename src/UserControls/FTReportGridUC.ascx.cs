@@ -99,6 +99,10 @@ namespace ASP
             pnlEmail.Visible = EmailReport;
         }
 
+        /// <summary>
+        /// Binds the grid; null, as a failed lookup returns, binds no rows so that the empty text
+        /// shows (Mono's GridView renders nothing at all for a null source).
+        /// </summary>
         public void BindReportGrid(DataTable dtbl)
         {
             gvReport.DataSource = dtbl ?? new DataTable();
