@@ -55,7 +55,7 @@ CONF
     >"$RUN/fastcgi.log" 2>&1 < /dev/null & echo $! > "$RUN/fastcgi.pid"
   nginx -c "$RUN/nginx.conf"
   for _ in $(seq 60); do
-    curl -s -o /dev/null "http://127.0.0.1:$SITEPORT/SignIn.ashx" && return; sleep 1
+    curl -sf -o /dev/null "http://127.0.0.1:$SITEPORT/SignIn.ashx" && return; sleep 1
   done
   echo "the site did not answer; see $RUN/fastcgi.log" >&2; return 1
 }
