@@ -5,7 +5,7 @@
 # test: start, then the tests, then stop.
 set -euo pipefail
 cd "$(dirname "$0")"
-ROOT=$PWD RUN=$PWD/.run WEB=$PWD/web PGBIN=/usr/lib/postgresql/15/bin
+RUN=$PWD/.run WEB=$PWD/web PGBIN=/usr/lib/postgresql/15/bin
 PGPORT=55432 SITEPORT=8086 FCGIPORT=9086
 as_postgres() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 

@@ -18,7 +18,8 @@ namespace FT
         /// </summary>
         public static bool IsMobileDevice()
         {
-            return !IsTabletDevice() && (UserAgent.Contains("Mobile") || UserAgent.Contains("iPhone"));
+            string strAgent = UserAgent;
+            return !IsTabletDevice() && (strAgent.Contains("Mobile") || strAgent.Contains("iPhone"));
         }
 
         /// <summary>
