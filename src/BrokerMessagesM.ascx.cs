@@ -80,8 +80,10 @@ public partial class BrokerMessages : FT.BasePage
         {
             ErrorLog.WriteLog("BrokerMessages.aspx",
            "BindBrokerMessages", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, objExp);
+            FTReportGridUC1.EmptyDataText = "Broker Messages could not be loaded";
         }
-        // Returns null when the lookup fails, since the exception is logged and swallowed.
+        // Returns null when the lookup fails: the exception is logged, and the grid bound with it
+        // shows that the messages could not be loaded rather than that there are none.
         return dtbl;
     }
 

@@ -47,12 +47,12 @@ public class PageTests
     }
 
     [Fact]
-    public void WithNobodySignedInThePageOpensEmptyAndLogsTheFailure()
+    public void WithNobodySignedInThePageSaysTheMessagesCouldNotBeLoadedAndLogsTheFailure()
     {
         string strLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/App_Data/ErrorLog.txt");
         long lBefore = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
 
-        Assert.Contains(">No Broker Messages found</td>", objSite.Open());
+        Assert.Contains(">Broker Messages could not be loaded</td>", objSite.Open());
         string strLogged = File.ReadAllText(strLog).Substring((int)lBefore);
         Assert.Contains("Page: BrokerMessages.aspx Method: BindBrokerMessages Error: Object reference", strLogged);
         Assert.Contains("at BrokerMessages.BindBrokerMessages", strLogged);
