@@ -95,8 +95,7 @@ public partial class BrokerMessages : FT.BasePage
             // follow the culture while data cells stay as returned.
             for (int i = 0; i < e.Row.Cells.Count; i++)
             {
-                string strStockName = ResourceManager.GetCultureSpecificNames(e.Row.Cells[i].Text);
-                e.Row.Cells[i].Text = strStockName;
+                e.Row.Cells[i].Text = ResourceManager.GetCultureSpecificNames(e.Row.Cells[i].Text);
             }
         }
     }
